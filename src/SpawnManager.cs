@@ -17,7 +17,7 @@ public class SpawnManager : MonoBehaviour
         // spawn copies the current value.
         Block.GetComponent<Rigidbody2D>().gravityScale=0.6f;
         // Starting after 10 seconds and repeating every 5, each step shortens the wave gap by 0.08
-        // and adds 0.2 gravity, so after 50 steps the gap is 1.
+        // and adds 0.2 gravity, so after 50 steps the gap stays 1.
         InvokeRepeating("changediff",10,5);
     }
 
@@ -44,7 +44,7 @@ public class SpawnManager : MonoBehaviour
         }
     }
     private void changediff(){
-        spawnRate-=0.08f;
+        spawnRate=System.Math.Max(1,spawnRate-0.08f);
         Block.GetComponent<Rigidbody2D>().gravityScale+=0.2f;
     }
 }
